@@ -1,0 +1,126 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+
+namespace Common.ffmpeg
+{
+    public class FlvToMp4
+    {
+        private bool isComplete;
+        public bool isExit;
+        private bool _isError;
+        private float progress;
+        public string progressStr = "";
+        private readonly string fromFilePath = "";
+        private readonly string saveFilePath = "";
+        private readonly string ffmpegFilePath = PublicConfig.FFMPEGFilePath;
+        private readonly Process p = new Process();
+        private long _duration;
+        public FlvToMp4(string fromFilePath)
+        {
+            this.fromFilePath = fromFilePath;
+            // Output path is the input with its extension stripped and ".mp4" appended. Replace
+            // removes every occurrence of the extension text, so "a.flv.flv" becomes "a.mp4", not
+            // "a.flv.mp4".
+            saveFilePath = fromFilePath.Replace(new FileInfo(fromFilePath).Extension, String.Empty) + ".mp4";
+        }
+        private string ListToString(System.Collections.Generic.IEnumerable<string> files)
+        {
+            var sb = new StringBuilder();
+
+            foreach (string file in files)
+                sb.Append("file '" + file + "'" + Environment.NewLine);
+
+            return sb.ToString();
+        }
+        public void Start()
+        {
+            new Thread(Thread_FlvToMp4) { IsBackground = true }.Start();
+        }
+        private void Thread_FlvToMp4()
+        {
+            NewC.CheckDownloadDir(saveFilePath);
+            try
+            {
+                p.StartInfo.FileName = ffmpegFilePath;
+                p.StartInfo.Arguments = " -i \"" + fromFilePath + "\" -c copy \"" + saveFilePath + "\" -y";
+                p.StartInfo.UseShellExecute = false;
+                p.StartInfo.CreateNoWindow = true;
+                p.StartInfo.RedirectStandardError = true;
+                p.Start();
+                new Thread(Thread_GetOutput) { IsBackground = true }.Start();
+                p.WaitForExit();
+                p.Close();
+                Complete();
+            }
+            catch (Exception)
+            {
+                isComplete = _isError = true;
+            }
+        }
+        private void Thread_GetOutput()
+        {
+            while (!isComplete)
+            {
+                try
+                {
+                    string line = p.StandardError.ReadLine();
+                    if (line != null)
+                    {
+                        MatchCollection matchs2 = Regex.Matches(line.ToLower(), "duration:.*?(\\d\\d:\\d\\d:\\d\\d)");
+                        if (matchs2.Count > 0)
+                        {
+                            _duration = StrTimeToSecond(matchs2[0].Groups[1].Value);
+                        }
+
+                        matchs2 = Regex.Matches(line.ToLower(), "(\\d*)kb.*?time=(\\d\\d:\\d\\d:\\d\\d)");
+                        if (matchs2.Count > 0)
+                        {
+                            long done = StrTimeToSecond(matchs2[0].Groups[2].Value);
+                            // Progress is elapsed stream time over total duration from the
+                            // "Duration:" header line. If no duration line was seen yet, _duration
+                            // is 0 and the division yields Infinity or NaN.
+                            progress = (float)done / _duration * 100;
+                            progressStr = $"{done}/{_duration} {progress:.00}%";
+                            // Complete can be reached both from this reader thread and after
+                            // WaitForExit; the isComplete check in Complete makes the second call
+                            // return early.
+                            if (matchs2[0].ToString().Contains("muxing overhead"))
+                            {
+                                Complete();
+                            }
+                        }
+                    }
+                }
+                catch { }
+                Thread.Sleep(10);
+            }
+        }
+        private void Complete()
+        {
+            if (isComplete)
+                return;
+            isComplete = true;
+            // Keeps retrying the delete while the source file is still locked, giving up only when
+            // the application is exiting. There is no delay between attempts.
+            while (!PublicVar.IsExit)
+            {
+                try { File.Delete(fromFilePath); }
+                catch { continue; }
+                break;
+            }
+            isExit = true;
+        }
+
+        private static long StrTimeToSecond(string time)
+        {
+            // Parses "hh:mm:ss" as a time on 1970-01-01 and converts it to a timestamp. The added
+            // 8 hours offsets a local-time conversion, so "00:01:30" is expected to give 90.
+            time = "1970-01-01 " + time;
+            return NewC.ConvertDateTimeInt(Convert.ToDateTime(time).AddHours(8));
+        }
+    }
+}
