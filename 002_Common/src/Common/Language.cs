@@ -57,16 +57,16 @@ namespace Common
             {
                 if (first)
                     Init();
-                ConfigurationManager.AppSettings["User_Language"] = "zh-cn";
+                string userLanguage = "zh-cn";
                 if (!language.ContainsKey(PublicConfig.Language))
                 {
-                    return language[ConfigurationManager.AppSettings["User_Language"]][Key].Replace("\\r\\n", "\r\n");
+                    return language[userLanguage][Key].Replace("\\r\\n", "\r\n");
                 }
                 if (language[PublicConfig.Language].ContainsKey(Key))
                 {
                     return language[PublicConfig.Language][Key].Replace("\\r\\n", "\r\n");
                 }
-                return language[ConfigurationManager.AppSettings["User_Language"]][Key].Replace("\\r\\n", "\r\n");
+                return language[userLanguage][Key].Replace("\\r\\n", "\r\n");
             }
             catch
             {
