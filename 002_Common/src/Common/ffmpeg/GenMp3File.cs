@@ -185,7 +185,7 @@ namespace Common.ffmpeg
             try
             {
                 p.StartInfo.FileName = ffmpegFilePath;
-                p.StartInfo.Arguments = " -i \"" + saveFilePath;
+                p.StartInfo.Arguments = " -i \"" + saveFilePath + "\"";
                 p.StartInfo.UseShellExecute = false;
 
                 p.StartInfo.CreateNoWindow = true;

@@ -37,7 +37,7 @@ namespace Common.ffmpeg
             // Output is first written to a random ".merge" file beside the target and only moved
             // onto saveFilePath in Complete. This keeps a half-written merge from replacing an
             // existing file.
-            tempFilePath = Path.GetDirectoryName(saveFilePath) + "\\" + PublicConfig.Random + ".merge" + Path.GetExtension(saveFilePath);
+            tempFilePath = Path.Combine(Path.GetDirectoryName(saveFilePath), PublicConfig.Random + ".merge" + Path.GetExtension(saveFilePath));
         }
         public MergeVideo(List<string> _files, string _saveFilePath, bool _videoAndAudio = false)
         {
@@ -45,13 +45,13 @@ namespace Common.ffmpeg
 
             saveFilePath = _saveFilePath;
             files = _files;
-            tempFilePath = Path.GetDirectoryName(saveFilePath) + "\\" + PublicConfig.Random + ".merge" + Path.GetExtension(saveFilePath);
+            tempFilePath = Path.Combine(Path.GetDirectoryName(saveFilePath), PublicConfig.Random + ".merge" + Path.GetExtension(saveFilePath));
 
             // Only concat mode needs a list file. Video-and-audio mode passes each file as its own
             // -i argument instead.
             if (!_videoAndAudio)
             {
-                string _filePath = PublicConfig.TempDir + "\\" + PublicConfig.Random + ".list";
+                string _filePath = Path.Combine(PublicConfig.TempDir, PublicConfig.Random + ".list");
                 fromFilePath = _filePath;
                 NewC.CheckDownloadDir(_filePath);
                 File.WriteAllText(_filePath, ListToString(_files));
