@@ -23,6 +23,11 @@ namespace Example
             flvToMp4.Start();
             while (!flvToMp4.isExit)
                 Thread.Sleep(100);
+            if (flvToMp4.isError)
+            {
+                Console.Error.WriteLine("ffmpeg could not convert " + args[1]);
+                Environment.Exit(1);
+            }
             Console.WriteLine(Path.ChangeExtension(args[1], ".mp4"));
         }
     }

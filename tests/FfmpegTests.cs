@@ -38,6 +38,20 @@ namespace Tests
             return Make(name, string.Format(Video, videoSeconds) + string.Format(Audio, audioSeconds));
         }
 
+        private string Junk(string name)
+        {
+            string path = Path.Combine(dir, name);
+            File.WriteAllText(path, "not a video");
+            return path;
+        }
+
+        private T WithoutFfmpeg<T>(Func<T> create)
+        {
+            PublicConfig.FFMPEGFilePath = Path.Combine(dir, "no-ffmpeg");
+            try { return create(); }
+            finally { PublicConfig.FFMPEGFilePath = "ffmpeg"; }
+        }
+
         private static string Run(string program, string args)
         {
             var p = Process.Start(new ProcessStartInfo(program, args) { UseShellExecute = false, RedirectStandardOutput = true });
@@ -78,6 +92,19 @@ namespace Tests
         }
 
         [Fact]
+        public void FlvToMp4KeepsSourceWhenFfmpegFails()
+        {
+            string flv = Junk("bad.flv");
+            foreach (FlvToMp4 job in new[] { WithoutFfmpeg(() => new FlvToMp4(Junk("unstarted.flv"))), new FlvToMp4(flv) })
+            {
+                job.Start();
+                WaitFor(() => job.isExit);
+                Assert.True(job.isError);
+            }
+            Assert.Equal("not a video", File.ReadAllText(flv));
+        }
+
+        [Fact]
         public void FormatMp4RemuxesInPlaceWithoutBackup()
         {
             string mp4 = MakeFlv("clip.mp4", 120, 120);
@@ -87,6 +114,25 @@ namespace Tests
             Assert.False(job.isError, job.errStr);
             Assert.Equal(120, Duration(mp4), 0);
             Assert.False(File.Exists(mp4 + ".bak.flv"));
+        }
+
+        [Fact]
+        public void FormatMp4RestoresSourceWhenFfmpegFails()
+        {
+            string unstarted = Junk("unstarted.mp4");
+            FormatMp4 notStarted = WithoutFfmpeg(() => new FormatMp4(unstarted));
+            // An MP4 takes no PCM audio, so ffmpeg fails after creating an empty output.
+            string pcm = Path.Combine(dir, "pcm.mp4");
+            Run("ffmpeg", "-v error " + string.Format(Video, 10) + string.Format(Audio, 10) + "-c:v libx264 -c:a pcm_s16le -f matroska \"" + pcm + "\" -y");
+            byte[] pcmBytes = File.ReadAllBytes(pcm);
+            foreach (FormatMp4 job in new[] { notStarted, new FormatMp4(pcm) })
+            {
+                job.Start();
+                WaitFor(() => job.isExit || job.isError);
+                Assert.True(job.isError);
+            }
+            Assert.Equal("not a video", File.ReadAllText(unstarted));
+            Assert.Equal(pcmBytes, File.ReadAllBytes(pcm));
         }
 
         [Fact]
@@ -109,6 +155,15 @@ namespace Tests
             WaitFor(() => job.isComplete);
             Assert.True(job.isError);
             Assert.Equal(Language.GetMsg("GenMp3File_Msg_GenErr").Replace("{duration}", "300").Replace("{gen_mp3_duration}", "100"), job.errStr);
+        }
+
+        [Fact]
+        public void GenMp3FileReportsFfmpegFailure()
+        {
+            var job = new GenMp3File(Junk("bad.flv"), Path.Combine(dir, "bad.mp3"));
+            job.Start();
+            WaitFor(() => job.isComplete);
+            Assert.True(job.isError);
         }
 
         [Fact]
@@ -138,6 +193,49 @@ namespace Tests
             WaitFor(() => job.isExit || job.isError);
             Assert.False(job.isError, job.errStr);
             Assert.Equal("video\naudio\n", Streams(merged));
+        }
+
+        [Fact]
+        public void MergeVideoKeepsOutputWhileASourceCannotBeDeleted()
+        {
+            var files = new List<string> { MakeFlv("1.flv", 60, 60), MakeFlv("2.flv", 60, 60) };
+            string merged = Path.Combine(dir, "merged.flv");
+            var job = new MergeVideo(files, merged);
+            // Not even root deletes an immutable file, so the job retries its clean-up each second.
+            Run("chattr", "+i \"" + files[1] + "\"");
+            try
+            {
+                job.Start();
+                WaitFor(() => !File.Exists(files[0]));
+                Thread.Sleep(1500);
+                Assert.True(File.Exists(merged));
+            }
+            finally
+            {
+                Run("chattr", "-i \"" + files[1] + "\"");
+            }
+            WaitFor(() => job.isExit);
+            Assert.Equal(120, Duration(merged), 0);
+        }
+
+        [Fact]
+        public void MergeVideoFailureKeepsTargetAndSources()
+        {
+            string merged = Path.Combine(dir, "merged.mp4");
+            File.WriteAllText(merged, "earlier merge");
+            string video = Make("video.mp4", string.Format(Video, 10));
+            string wav = Path.Combine(dir, "audio.wav");
+            Run("ffmpeg", "-v error " + string.Format(Audio, 10) + "\"" + wav + "\" -y");
+            // The concat fails on its first segment; the MP4 takes no PCM audio, so each mux is empty.
+            var jobs = new[] { new MergeVideo(new List<string> { Junk("1.flv"), video }, merged), new MergeVideo(new List<string> { video, wav }, merged, true) };
+            foreach (MergeVideo job in jobs)
+            {
+                job.Start();
+                WaitFor(() => job.isExit || job.isError);
+                Assert.True(job.isError);
+            }
+            Assert.Equal("earlier merge", File.ReadAllText(merged));
+            Assert.True(File.Exists(Path.Combine(dir, "1.flv")) && File.Exists(video) && File.Exists(wav));
         }
     }
 }

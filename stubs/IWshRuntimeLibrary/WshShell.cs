@@ -27,6 +27,9 @@ namespace IWshRuntimeLibrary
         public int WindowStyle { get; set; }
         public string WorkingDirectory { get; set; }
 
+        void IWshShortcut._VtblGap1_5() { }
+        void IWshShortcut._VtblGap2_1() { }
+
         public void Save()
         {
             File.WriteAllLines(FullName, new[]

@@ -25,6 +25,12 @@ namespace IWshRuntimeLibrary
         [DispId(1001)]
         string Description { [MethodImpl(MethodImplOptions.InternalCall), DispId(1001)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1001)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
+        /// <summary>
+        /// The slots of Hotkey (get, set), IconLocation (get, set) and RelativePath (set), which
+        /// are not called, so that the members below keep their vtable slots.
+        /// </summary>
+        void _VtblGap1_5();
+
         [DispId(1005)]
         string TargetPath { [MethodImpl(MethodImplOptions.InternalCall), DispId(1005)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1005)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
@@ -33,6 +39,11 @@ namespace IWshRuntimeLibrary
 
         [DispId(1007)]
         string WorkingDirectory { [MethodImpl(MethodImplOptions.InternalCall), DispId(1007)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1007)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        /// <summary>
+        /// The slot of Load, which is not called, so that Save keeps its vtable slot.
+        /// </summary>
+        void _VtblGap2_1();
 
         /// <summary>
         /// Writes the shortcut to disk. Property changes made before this call have no effect on

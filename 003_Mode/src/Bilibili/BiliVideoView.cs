@@ -30,7 +30,7 @@ namespace Mode.Bilibili
         public string Face { get; set; }
 
         [JsonIgnore]
-        public DateTime CreatedAt => DateTime.ParseExact(createdAt, "yyyy-MM-dd HH:mm", CultureInfo.InstalledUICulture);
+        public DateTime CreatedAt => DateTime.ParseExact(createdAt, "yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture);
 
         /// <summary>
         /// Keyed by string, so order comes from Page, not the dictionary.

@@ -11,7 +11,7 @@ namespace Common.ffmpeg
     {
         private bool isComplete;
         public bool isExit;
-        private bool _isError;
+        public bool isError;
         private float progress;
         public string progressStr = "";
         private readonly string fromFilePath = "";
@@ -22,10 +22,9 @@ namespace Common.ffmpeg
         public FlvToMp4(string fromFilePath)
         {
             this.fromFilePath = fromFilePath;
-            // Output path is the input with its extension stripped and ".mp4" appended. Replace
-            // removes every occurrence of the extension text, so "a.flv.flv" becomes "a.mp4", not
-            // "a.flv.mp4".
-            saveFilePath = fromFilePath.Replace(new FileInfo(fromFilePath).Extension, String.Empty) + ".mp4";
+            // Output path is the input with its last extension changed to ".mp4", so "a.flv.flv"
+            // becomes "a.flv.mp4".
+            saveFilePath = Path.ChangeExtension(fromFilePath, ".mp4");
         }
         private string ListToString(System.Collections.Generic.IEnumerable<string> files)
         {
@@ -53,12 +52,16 @@ namespace Common.ffmpeg
                 p.Start();
                 new Thread(Thread_GetOutput) { IsBackground = true }.Start();
                 p.WaitForExit();
+                // A failed run keeps its source, since the output may be partial or missing.
+                isError = p.ExitCode != 0;
                 p.Close();
                 Complete();
             }
             catch (Exception)
             {
-                isComplete = _isError = true;
+                // isExit is set as well, since callers wait on it; isError tells them of the failure.
+                isComplete = isError = true;
+                isExit = true;
             }
         }
         private void Thread_GetOutput()
@@ -104,9 +107,9 @@ namespace Common.ffmpeg
             if (isComplete)
                 return;
             isComplete = true;
-            // Keeps retrying the delete while the source file is still locked, giving up only when
-            // the application is exiting. There is no delay between attempts.
-            while (!PublicVar.IsExit)
+            // Unless ffmpeg failed, keeps retrying the delete while the source file is still locked,
+            // giving up only when the application is exiting. There is no delay between attempts.
+            while (!isError && !PublicVar.IsExit)
             {
                 try { File.Delete(fromFilePath); }
                 catch { continue; }

@@ -131,14 +131,26 @@ namespace Common.ffmpeg
                 new Thread(Thread_GetOutput) { IsBackground = true }.Start();
 
                 p.WaitForExit();
+                int exitCode = p.ExitCode;
                 p.Close();
 
+                // A failed run's output is partial: it is removed, and the backup goes back below.
+                if (exitCode != 0)
+                {
+                    File.Delete(saveFilePath);
+                    throw new Exception("ffmpeg exited with code " + exitCode);
+                }
                 Complete();
             }
             catch (Exception e)
             {
-                // isComplete is set as well, so the output reader loop stops and callers polling
-                // isComplete see the failure.
+                // When ffmpeg could not start or failed, the source is moved back from its backup
+                // name. isComplete is set as well, so the output reader loop stops and callers
+                // polling isComplete see the failure.
+                if (File.Exists(fromFilePath) && !File.Exists(saveFilePath))
+                {
+                    File.Move(fromFilePath, saveFilePath);
+                }
                 isComplete = isError = true;
                 errStr = e.Message;
             }

@@ -100,8 +100,15 @@ namespace Common.ffmpeg
                 new Thread(Thread_GetOutput) { IsBackground = true }.Start();
 
                 p.WaitForExit();
+                int exitCode = p.ExitCode;
                 p.Close();
 
+                // A failed run is an error even where the length check would pass it, for example
+                // when no MP3 was written and the probe finds no duration.
+                if (exitCode != 0)
+                {
+                    throw new Exception("ffmpeg exited with code " + exitCode);
+                }
                 Int64 genMp3Duration = 0;
                 // The extracted file is checked against the source duration that the output reader
                 // captured. A large shortfall is reported as an error, even though ffmpeg exited
@@ -176,14 +183,16 @@ namespace Common.ffmpeg
         }
 
         /// <summary>
-        /// Reuses the same Process object with only an input argument, then reads the Duration line
-        /// that ffmpeg prints on stderr. The result is 0 when no duration is found or anything
-        /// throws.
+        /// Runs ffmpeg with only an input argument, then reads the Duration line that it prints on
+        /// stderr. The result is 0 when no duration is found or anything throws.
         /// </summary>
         private Int64 GetMp3FileDuration()
         {
             try
             {
+                // A Process of its own, not the field: the output reader thread may still be
+                // reading the field's stderr, and would take the probe's lines.
+                Process p = new Process();
                 p.StartInfo.FileName = ffmpegFilePath;
                 p.StartInfo.Arguments = " -i \"" + saveFilePath + "\"";
                 p.StartInfo.UseShellExecute = false;
@@ -191,11 +200,11 @@ namespace Common.ffmpeg
                 p.StartInfo.CreateNoWindow = true;
                 p.StartInfo.RedirectStandardError = true;
                 p.Start();
-                p.WaitForExit();
 
-                // Stderr is read only after the exit, so all of the output is taken in one
-                // ReadToEnd call.
+                // Stderr is read to its end before the wait, so ffmpeg never blocks on a full pipe.
                 string err = p.StandardError.ReadToEnd();
+                p.WaitForExit();
+                p.Close();
 
                 MatchCollection d = Regex.Matches(err.ToLower(), @"duration:.*?(\d\d:\d\d:\d\d)");
                 if (d.Count > 0)

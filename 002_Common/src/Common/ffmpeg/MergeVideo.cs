@@ -69,8 +69,9 @@ namespace Common.ffmpeg
         {
             var sb = new StringBuilder();
 
+            // A quote inside a path is closed, escaped and reopened, as the concat list reads it.
             foreach (string file in Files)
-                sb.Append("file '" + file + "'" + Environment.NewLine);
+                sb.Append("file '" + file.Replace("'", "'\\''") + "'" + Environment.NewLine);
 
             return sb.ToString();
         }
@@ -98,7 +99,11 @@ namespace Common.ffmpeg
                 p.Start();
                 new Thread(Thread_GetOutput) { IsBackground = true }.Start();
                 p.WaitForExit();
+                int exitCode = p.ExitCode;
                 p.Close();
+                // A failed run is an error, and the target and the source files stay as they are.
+                if (exitCode != 0)
+                    throw new Exception("ffmpeg exited with code " + exitCode);
                 Complete();
             }
             catch (Exception _err)
@@ -131,15 +136,18 @@ namespace Common.ffmpeg
                     p.Start();
                     new Thread(Thread_GetOutput) { IsBackground = true }.Start();
                     p.WaitForExit();
+                    int exitCode = p.ExitCode;
                     p.Close();
-                    // An empty output is retried up to five more times. After that, or on any
-                    // non-empty result, it finishes normally. A missing temp file throws and is
-                    // reported as an error.
+                    // An empty output is retried up to five more times. After that, a failed run or
+                    // an empty output is an error, and the target and the source files stay; a
+                    // missing temp file throws and is reported as an error too.
                     if (new FileInfo(tempFilePath).Length == 0 && count < 5)
                     {
                         count++;
                         continue;
                     }
+                    if (exitCode != 0 || new FileInfo(tempFilePath).Length == 0)
+                        throw new Exception("ffmpeg exited with code " + exitCode + " or made an empty file");
                     Complete();
                 }
                 catch (Exception _err)
@@ -198,14 +206,20 @@ namespace Common.ffmpeg
 
             // Retries every second until the replace-and-cleanup succeeds, for example while the
             // target or source files are still locked. A move that never succeeds keeps this loop
-            // running forever.
+            // running forever. The target is replaced once, and only by an existing temp file, so
+            // a retry after a failed source delete keeps the merged output.
+            bool moved = false;
             while (true)
             {
                 try
                 {
-                    if (File.Exists(saveFilePath))
-                        File.Delete(saveFilePath);
-                    File.Move(tempFilePath, saveFilePath);
+                    if (!moved)
+                    {
+                        if (File.Exists(saveFilePath) && File.Exists(tempFilePath))
+                            File.Delete(saveFilePath);
+                        File.Move(tempFilePath, saveFilePath);
+                        moved = true;
+                    }
                     // The lambda ignores its item, so in Debug mode every source file is kept and
                     // otherwise every one is deleted. The concat list file is never among these
                     // files.

@@ -115,7 +115,7 @@ namespace Common.lang
             { "JoinUs_DebugGroup", "唧唧用戶端BUG反饋群" },
 
             { "Home_Msgbox_Int", "初始化時出現了一個錯誤...\r\n" },
-            { "Home_Msgbox_DotNetLow", "你的計算機沒有安裝.NET4.5.2。/n/r在接下來的版本中，我們將可能會升級JiJiDown的DotNet版本，以方便添加更多有用的高級功能，在未來我們需要使用者的計算機安裝至少為DotNet4.5.2的版本。...\r\n" },
+            { "Home_Msgbox_DotNetLow", "你的計算機沒有安裝.NET4.5.2。\r\n在接下來的版本中，我們將可能會升級JiJiDown的DotNet版本，以方便添加更多有用的高級功能，在未來我們需要使用者的計算機安裝至少為DotNet4.5.2的版本。...\r\n" },
 
             { "Home_Msgbox_ErrorTitle", "哎呀..." },
             { "Home_Msgbox_AbiPproblem", "有一個小問題..." },
