@@ -60,8 +60,7 @@ namespace Common.ffmpeg
             catch (Exception)
             {
                 // isExit is set as well, since callers wait on it; isError tells them of the failure.
-                isComplete = isError = true;
-                isExit = true;
+                isComplete = isError = isExit = true;
             }
         }
         private void Thread_GetOutput()

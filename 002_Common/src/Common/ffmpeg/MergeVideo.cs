@@ -141,12 +141,13 @@ namespace Common.ffmpeg
                     // An empty output is retried up to five more times. After that, a failed run or
                     // an empty output is an error, and the target and the source files stay; a
                     // missing temp file throws and is reported as an error too.
-                    if (new FileInfo(tempFilePath).Length == 0 && count < 5)
+                    long size = new FileInfo(tempFilePath).Length;
+                    if (size == 0 && count < 5)
                     {
                         count++;
                         continue;
                     }
-                    if (exitCode != 0 || new FileInfo(tempFilePath).Length == 0)
+                    if (exitCode != 0 || size == 0)
                         throw new Exception("ffmpeg exited with code " + exitCode + " or made an empty file");
                     Complete();
                 }
