@@ -56,16 +56,16 @@ namespace Common
             {
                 if (first)
                     Init();
-                string userLanguage = "zh-cn";
+                string defaultLanguage = "zh-cn";
                 if (!language.ContainsKey(PublicConfig.Language))
                 {
-                    return language[userLanguage][Key].Replace("\\r\\n", "\r\n");
+                    return language[defaultLanguage][Key].Replace("\\r\\n", "\r\n");
                 }
                 if (language[PublicConfig.Language].ContainsKey(Key))
                 {
                     return language[PublicConfig.Language][Key].Replace("\\r\\n", "\r\n");
                 }
-                return language[userLanguage][Key].Replace("\\r\\n", "\r\n");
+                return language[defaultLanguage][Key].Replace("\\r\\n", "\r\n");
             }
             catch
             {

@@ -72,16 +72,16 @@ namespace Common.ffmpeg
                     string line = p.StandardError.ReadLine();
                     if (line != null)
                     {
-                        MatchCollection matchs2 = Regex.Matches(line.ToLower(), "duration:.*?(\\d\\d:\\d\\d:\\d\\d)");
-                        if (matchs2.Count > 0)
+                        MatchCollection matchs = Regex.Matches(line.ToLower(), "duration:.*?(\\d\\d:\\d\\d:\\d\\d)");
+                        if (matchs.Count > 0)
                         {
-                            _duration = StrTimeToSecond(matchs2[0].Groups[1].Value);
+                            _duration = StrTimeToSecond(matchs[0].Groups[1].Value);
                         }
 
-                        matchs2 = Regex.Matches(line.ToLower(), "(\\d*)kb.*?time=(\\d\\d:\\d\\d:\\d\\d)");
-                        if (matchs2.Count > 0)
+                        matchs = Regex.Matches(line.ToLower(), "(\\d*)kb.*?time=(\\d\\d:\\d\\d:\\d\\d)");
+                        if (matchs.Count > 0)
                         {
-                            long done = StrTimeToSecond(matchs2[0].Groups[2].Value);
+                            long done = StrTimeToSecond(matchs[0].Groups[2].Value);
                             // Progress is elapsed stream time over total duration from the
                             // "Duration:" header line. If no duration line was seen yet, _duration
                             // is 0 and the division yields Infinity or NaN.
@@ -90,7 +90,7 @@ namespace Common.ffmpeg
                             // Complete can be reached both from this reader thread and after
                             // WaitForExit; the isComplete check in Complete makes the second call
                             // return early.
-                            if (matchs2[0].ToString().Contains("muxing overhead"))
+                            if (matchs[0].ToString().Contains("muxing overhead"))
                             {
                                 Complete();
                             }
