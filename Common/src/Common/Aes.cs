@@ -39,8 +39,7 @@ namespace Common
                 {
                     cs.Write(bInput, 0, bInput.Length);
                     cs.Close();
-                    string result = Convert.ToBase64String(ms.ToArray());
-                    return result;
+                    return Convert.ToBase64String(ms.ToArray());
                 }
             }
         }
@@ -78,8 +77,7 @@ namespace Common
                          cs.Write(bInput, 0, bInput.Length);
                          cs.Close();
                          byte[] retVal = ms.ToArray();
-                         string result = Encoding.UTF8.GetString(retVal, 0, retVal.Length);
-                         return result;
+                         return Encoding.UTF8.GetString(retVal, 0, retVal.Length);
                      }                                  
                  }
              }

@@ -130,7 +130,7 @@ namespace Common.ffmpeg
             catch (Exception e)
             {
                 isComplete = isError = true;
-                errStr = e.Message.ToString();
+                errStr = e.Message;
             }
         }
 
@@ -174,7 +174,7 @@ namespace Common.ffmpeg
             // The check fails only when both durations are known and the MP3 is under 70% of the
             // source. For example, 130 / 200 = 65% fails. If either value is 0, the file is
             // accepted.
-            if (genMp3Duration > 0 && duration > 0 && ((float)genMp3Duration / (float)duration) * 100 < 70)
+            if (genMp3Duration > 0 && duration > 0 && ((float)genMp3Duration / duration) * 100 < 70)
             {
                 return false;
             }
