@@ -17,7 +17,7 @@ namespace Dal {
 
         static ABConvert() {
             BVTable = "fZodR9XQDSUm21yCkr6zBqiveYah8bt4xsWpHnJE7jL5VG3guMTKNPAwcF";
-            for(ushort i = 0; i < 58; ++i) {
+            for(ushort i = 0; i < BVTable.Length; ++i) {
                 // Dictionary.Add throws on a repeated key, so the table must hold 58 distinct
                 // characters.
                 Tr.Add(BVTable[i], i);
@@ -40,7 +40,7 @@ namespace Dal {
         /// <returns>The unsigned int (e.g. 170001).</returns>
         public static ulong ToAVNumber(string bv) {
             ulong r = 0;
-            for(ushort i = 0; i < 10; ++i) {
+            for(ushort i = 0; i < S.Length; ++i) {
                 // S holds positions 2 to 11 of the full twelve-character id, so bv must keep its
                 // "BV" prefix. The character at S[i] is base-58 digit i; for example, bv[10] adds
                 // 58 times its table index.
@@ -68,8 +68,8 @@ namespace Dal {
         /// <returns>The BVXXXXXX ("BV17x411w7ZF").</returns>
         public static string ToBVString(ulong av) {
             av = (av ^ Xor) + Add;
-            var r = new char[10];
-            for(ushort i = 0; i < 10; ++i) {
+            var r = new char[S.Length];
+            for(ushort i = 0; i < S.Length; ++i) {
                 // S[i] - 2 maps the same positions onto the ten characters after the prefix, so
                 // both directions use one digit order.
                 r[S[i] - 2] = BVTable[Convert.ToInt32((av / Pow(58, i)) % 58)];
