@@ -92,12 +92,12 @@ namespace Common.ffmpeg
         /// <returns></returns>
         private string ListToString(List<string> Files)
         {
-            StringBuilder chunk_toFilesStringBuilder = new StringBuilder();
+            StringBuilder sb = new StringBuilder();
             foreach (string fileName in Files)
             {
-                chunk_toFilesStringBuilder.Append("file '" + fileName + "'\r\n");
+                sb.Append("file '" + fileName + "'\r\n");
             }
-            return chunk_toFilesStringBuilder.ToString();
+            return sb.ToString();
         }
 
         /// <summary>
@@ -165,22 +165,22 @@ namespace Common.ffmpeg
                 try
                 {
                     string printLine = p.StandardError.ReadLine();
-                    MatchCollection d = Regex.Matches(printLine.ToLower(), @"duration:.*?(\d\d:\d\d:\d\d)");
-                    if (d.Count > 0)
+                    MatchCollection matchs = Regex.Matches(printLine.ToLower(), @"duration:.*?(\d\d:\d\d:\d\d)");
+                    if (matchs.Count > 0)
                     {
-                        duration = StrTimeToSecond(d[0].Groups[1].Value);
+                        duration = StrTimeToSecond(matchs[0].Groups[1].Value);
                     }
-                    d = Regex.Matches(printLine.ToLower(), @"(\d*)kb.*?time=(\d\d:\d\d:\d\d)");
-                    if (d.Count > 0)
+                    matchs = Regex.Matches(printLine.ToLower(), @"(\d*)kb.*?time=(\d\d:\d\d:\d\d)");
+                    if (matchs.Count > 0)
                     {
-                        Int64 nowTime = StrTimeToSecond(d[0].Groups[2].Value);
+                        Int64 nowTime = StrTimeToSecond(matchs[0].Groups[2].Value);
                         // Example: a "Duration: 00:01:40" line gives 100, and "time=00:00:25"
                         // gives 25, so progress is 25 / 100 * 100 = 25.
                         progress = (float)nowTime / duration * 100;
                         progressStr = String.Format("{0}/{1} {2:.00}%", nowTime, duration, progress);
                         // Both the output reader and the worker thread may call Complete, and the
                         // isComplete guard makes the second call return at once.
-                        if (d[0].ToString().Contains("muxing overhead"))
+                        if (matchs[0].ToString().Contains("muxing overhead"))
                         {
                             Complete();
                         }

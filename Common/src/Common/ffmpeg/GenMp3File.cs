@@ -143,15 +143,15 @@ namespace Common.ffmpeg
                 try
                 {
                     string printLine = p.StandardError.ReadLine();
-                    MatchCollection d = Regex.Matches(printLine.ToLower(), @"duration:.*?(\d\d:\d\d:\d\d)");
-                    if (d.Count > 0)
+                    MatchCollection matchs = Regex.Matches(printLine.ToLower(), @"duration:.*?(\d\d:\d\d:\d\d)");
+                    if (matchs.Count > 0)
                     {
-                        duration = StrTimeToSecond(d[0].Groups[1].Value);
+                        duration = StrTimeToSecond(matchs[0].Groups[1].Value);
                     }
-                    d = Regex.Matches(printLine.ToLower(), @"(\d*)kb.*?time=(\d\d:\d\d:\d\d)");
-                    if (d.Count > 0)
+                    matchs = Regex.Matches(printLine.ToLower(), @"(\d*)kb.*?time=(\d\d:\d\d:\d\d)");
+                    if (matchs.Count > 0)
                     {
-                        Int64 nowTime = StrTimeToSecond(d[0].Groups[2].Value);
+                        Int64 nowTime = StrTimeToSecond(matchs[0].Groups[2].Value);
                         // Example: a source duration of 200 and "time=00:00:50" give a progress of
                         // 25.
                         progress = (float)nowTime / duration * 100;
@@ -206,10 +206,10 @@ namespace Common.ffmpeg
                 p.WaitForExit();
                 p.Close();
 
-                MatchCollection d = Regex.Matches(err.ToLower(), @"duration:.*?(\d\d:\d\d:\d\d)");
-                if (d.Count > 0)
+                MatchCollection matchs = Regex.Matches(err.ToLower(), @"duration:.*?(\d\d:\d\d:\d\d)");
+                if (matchs.Count > 0)
                 {
-                    return StrTimeToSecond(d[0].Groups[1].Value);
+                    return StrTimeToSecond(matchs[0].Groups[1].Value);
                 }
                 
                 return 0;
